@@ -282,6 +282,10 @@ namespace RSSFeed
 				System.Windows.Forms.MessageBox.Show("Fout in feedlist\r\n","Rss Fout",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation);
 				
 			}
+			finally
+			{
+				reader.Close();
+			}
 		}
 
 		public void setRegistrySettings()
@@ -434,6 +438,10 @@ namespace RSSFeed
 			string prefix;
 			bool usedescription;
 
+			// A feed with no items leaves the status message as it is.
+			if(feed.Items.Count == 0)
+				return;
+
 			if(userDefined)
 			{
 				random = userFeed.Random;
@@ -456,6 +464,10 @@ namespace RSSFeed
 			}
 			else
 			{
+				// A reload can bring fewer items than the index has reached; showing then starts
+				// again from the first item.
+				if(tel >= feed.Items.Count)
+					tel = 0;
 				n = tel;
 				tel += 1;
 				// The index wraps back to 0 after the last item. For example, with 3 items it goes

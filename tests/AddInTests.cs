@@ -97,6 +97,24 @@ namespace RSSFeed.Tests
 		}
 
 		[Fact]
+		public void TimedReloadGoesOnAfterAnEmptyFeedAndAFeedWithFewerItems()
+		{
+			string path = Path.GetTempFileName();
+			File.Copy(RssTests.FeedPath, path, true);
+			AddIn addIn = StartUserFeed(path, "News", 60, false);
+
+			foreach (string items in new[] { "", "<item><title>Only</title></item>" })
+			{
+				File.WriteAllText(path, "<rss><channel>" + items + "</channel></rss>");
+				addIn.feedTim.Interval = 100;
+				Thread.Sleep(1000);
+			}
+			File.Delete(path);
+
+			Assert.Equal(new[] { "News Title 1", "News Only" }, messages);
+		}
+
+		[Fact]
 		public void EmptyPrefixAddsNoSpaceAndDescriptionCanBeShown()
 		{
 			StartUserFeed(RssTests.FeedPath, "", 10, true);
