@@ -41,7 +41,7 @@ namespace RSSFeed
             cbFeedList.ValueMember = "Link";
             cbFeedList.DisplayMember = "Name";
             for (int i = 0; i < feedLists.Count; i++) {
-                cbFeedList.Items.Add((feedItem)feedLists[i]);
+                cbFeedList.Items.Add(feedLists[i]);
                 if (((feedItem)feedLists[i]).Id == id) {
                     // Setting SelectedIndex fires SelectedIndexChanged, which fills openFeedInfo.
                     // With duplicate ids the last match stays selected; with no match nothing is
@@ -68,8 +68,7 @@ namespace RSSFeed
             }
             // With no feed selected, DialogResult stays unset and the dialog stays open.
             if (cbFeedList.SelectedIndex >= 0) {
-                feedItem selectedFeedItem = (feedItem)cbFeedList.SelectedItem;
-                openFeed = selectedFeedItem;
+                openFeed = (feedItem)cbFeedList.SelectedItem;
                 this.DialogResult = DialogResult.OK;
             }
         }
